@@ -1,0 +1,187 @@
+using a.Data;
+using a.Entities;
+using PigeonManagement.Data.ColumnNames;
+using System;
+using System.Diagnostics;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+
+
+namespace a.Pages
+{
+    public partial class Xyazdir : Form
+    {
+        public static PigeonDatabase PigeonDatabase => _pigeonDatabase ?? (_pigeonDatabase = new PigeonDatabase(Constant.DbFile));
+
+        private int _filterMode;
+
+        private static PigeonDatabase _pigeonDatabase;
+        private int FilterMode
+        {
+            get { return _filterMode; }
+            set { _filterMode = value; }
+        }
+
+        public Xyazdir()
+        {
+            InitializeComponent();
+            cbYearFirst.DropDownStyle = ComboBoxStyle.DropDownList;
+            cbYearLast.DropDownStyle = ComboBoxStyle.DropDownList;
+            cbYear.DropDownStyle = ComboBoxStyle.DropDownList;
+            cbYearFirst.Items.Add("");
+            cbYearLast.Items.Add("");
+            cbYear.Items.Add("");
+            foreach (var year in PigeonDatabase.GetList().Select(p => Convert.ToInt32(p.Year)).Distinct().OrderByDescending(p => p).ToArray())
+            {
+                cbYearLast.Items.Add(year.ToString());
+                cbYear.Items.Add(year.ToString());
+                cbYearFirst.Items.Add(year.ToString());
+            }
+
+            FilterMode = 1;
+            Listele();
+        }
+
+        private void Listele()
+        {
+            var dsource = PigeonDatabase.GetList().ToList();
+            if (rbKategoriD.Checked) dsource = dsource.Where(p => p.Category == "Damızlık").ToList();
+            else if (rbKategoriY.Checked) dsource = dsource.Where(p => p.Category == "Yarışçı").ToList();
+            else if (rbKategoriA.Checked) dsource = dsource.Where(p => p.Category == "Arşiv").ToList();
+
+            if (cbYear.SelectedItem != null && !string.IsNullOrWhiteSpace(cbYear.SelectedItem.ToString()) && cbYear.SelectedItem.ToString() != "")
+                dsource = dsource.Where(p => p.Year == cbYear.SelectedItem.ToString()).ToList();
+
+            if (cbYearFirst.SelectedItem != null && !string.IsNullOrWhiteSpace(cbYearFirst.SelectedItem.ToString()) && cbYearFirst.SelectedItem.ToString() != "" && cbYearLast.SelectedItem != null && !string.IsNullOrWhiteSpace(cbYearLast.SelectedItem.ToString()) && cbYearLast.SelectedItem.ToString() != "")
+                dsource = dsource.Where(p => Convert.ToInt32(p.Year) >= Convert.ToInt32(cbYearFirst.SelectedItem.ToString()) && Convert.ToInt32(p.Year) <= Convert.ToInt32(cbYearLast.SelectedItem.ToString())).ToList();
+
+            if (FilterMode == 2)
+                dsource = dsource.Where(p => p.Genus == "Erkek").ToList();
+            else if (FilterMode == 3)
+                dsource = dsource.Where(p => p.Genus == "Dişi").ToList();
+            else if (FilterMode == 4)
+                dsource = dsource.Where(p => p.Genus == "Belirsiz").ToList();
+
+            lvPigeon.Items.Clear();
+            foreach (var pigeon in dsource)
+            {
+                var lvItem = new ListViewItem(new[] { pigeon.PigeonId.ToString(), pigeon.BrandNumber, pigeon.Color, pigeon.Genus, pigeon.Year, pigeon.Father, pigeon.Mother});
+                lvPigeon.Items.Add(lvItem);
+            }
+        }
+
+        private void btnHepsi_Click(object sender, EventArgs e)
+        {
+            FilterMode = 1;
+            Listele();
+        }
+
+        private void btnErkek_Click(object sender, EventArgs e)
+        {
+            FilterMode = 2;
+            Listele();
+        }
+
+        private void btnDisi_Click(object sender, EventArgs e)
+        {
+            FilterMode = 3;
+            Listele();
+        }
+
+        private void btnBelirsiz_Click(object sender, EventArgs e)
+        {
+            FilterMode = 4;
+            Listele();
+        }
+
+        private void btnDuzenle_Click(object sender, EventArgs e)
+        {
+            var lvItems = lvPigeon.SelectedItems;
+            if (lvItems.Count != 1) return;
+            var frm = new AddEntity(Convert.ToInt32(lvItems[0].SubItems[0].Text))
+            {
+                Enabled = true, Text = Constant.FormPigeonEdit
+            };
+            DialogResult frm1 = frm.ShowDialog();
+            if (frm1 == DialogResult.Cancel)
+                Listele();
+        }
+
+        private void btnSil_Click(object sender, EventArgs e)
+        {
+            var lvItems = lvPigeon.SelectedItems;
+            if (lvItems.Count != 1) return;
+            var id = Convert.ToInt32(lvItems[0].SubItems[0].Text);
+            var pigeon = PigeonDatabase.Get(p => p.PigeonId == id);
+            PigeonDatabase.Remove(pigeon);
+            lvPigeon.Items.Remove(lvItems[0]);
+        }
+
+        private void btnYazdir_Click(object sender, EventArgs e)
+        {
+            var icerikStr = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), Application.ProductName.Trim());
+            Directory.CreateDirectory(icerikStr);
+            var strFile = Path.Combine(icerikStr, Application.ProductName.Trim() + ".pdf");
+            var pdfFile = Path.Combine(icerikStr, "test.pdf");
+            var image = Image.FromFile(strFile);
+            using (var graphics = Graphics.FromImage(image))
+            {
+                var p = 20;
+                var font = new Font("Calibri", 11);
+                graphics.DrawString(Columns.BandNumberValue, font, new SolidBrush(Color.Black), 10, 10);
+                graphics.DrawString(Columns.Color, font, new SolidBrush(Color.Black), 190, 10);
+                graphics.DrawString(Columns.Sex, font, new SolidBrush(Color.Black), 370, 10);
+                graphics.DrawString(Columns.BirthYear, font, new SolidBrush(Color.Black), 550, 10);
+                graphics.DrawString(Columns.FatherDisplay, font, new SolidBrush(Color.Black), 730, 10);
+                graphics.DrawString(Columns.MotherDisplay, font, new SolidBrush(Color.Black), 910, 10);
+                var count = lvPigeon.Items.Count > 81 ? 81 : lvPigeon.Items.Count;
+                for (var i = 0; i < count; i++)
+                {
+                    var band = lvPigeon.Items[i].SubItems[1].Text; var color = lvPigeon.Items[i].SubItems[2].Text; var sex = lvPigeon.Items[i].SubItems[3].Text;
+                    var year = lvPigeon.Items[i].SubItems[4].Text; var father = lvPigeon.Items[i].SubItems[5].Text; var mother = lvPigeon.Items[i].SubItems[6].Text;
+                    band = band.Length > 15 ? band.Substring(0, 15) : band; color = color.Length > 15 ? color.Substring(0, 15) : color; sex = sex.Length > 15 ? sex.Substring(0, 15) : sex; year = year.Length > 15 ? year.Substring(0, 15) : year; father = father.Length > 15 ? father.Substring(0, 15) : father; mother = mother.Length > 15 ? mother.Substring(0, 15) : mother;
+                    graphics.DrawString(band, font, new SolidBrush(Color.Black), 10, 10 + p);
+                    graphics.DrawString(color, font, new SolidBrush(Color.Black), 190, 10 + p);
+                    graphics.DrawString(sex, font, new SolidBrush(Color.Black), 370, 10 + p);
+                    graphics.DrawString(year, font, new SolidBrush(Color.Black), 550, 10 + p);
+                    graphics.DrawString(father, font, new SolidBrush(Color.Black), 730, 10 + p);
+                    graphics.DrawString(mother, font, new SolidBrush(Color.Black), 910, 10 + p);
+                    p += 20;
+                }
+
+                image.Save(pdfFile);
+                new Process()
+                {
+                    StartInfo = new ProcessStartInfo
+                    {
+                        CreateNoWindow = true,
+                        Verb = Constant.Print,
+                        FileName = pdfFile
+                    }
+                }.Start();
+            }
+        }
+
+        void doch(object sender, PrintPageEventArgs e)
+        {
+            var icerikStr = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), Application.ProductName.Trim());
+            Directory.CreateDirectory(icerikStr);
+            var strFile = Path.Combine(icerikStr, Application.ProductName.Trim() + ".pdf");
+
+            var image = Image.FromFile(strFile);
+            Point loc = new Point(0, 0);
+            e.Graphics.DrawImage(image, loc);
+        }
+
+        private void rbKategoriA_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void cbYearFirst_SelectedIndexChanged(object sender, EventArgs e)
+        {
+        }
+    }
+}
