@@ -19,6 +19,10 @@ namespace a
 
         public static string DatabaseName = Decode("");
 
+        public const string FormPigeonEdit = "Güvercin Düzenle";
+
+        public const string Print = "print";
+
         private static string Decode(string encoded)
         {
             int length = encoded.Length;

@@ -1,4 +1,4 @@
-using Dalvitia.Entities;
+using PigeonPedigree.Entities;
 using SQLite;
 using System;
 using System.Collections.Generic;
@@ -6,12 +6,12 @@ using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using PigeonDatabase = Dalvitia.Data.PigeonDatabase;
-using ColorDatabase = Dalvitia.Data.ColorDatabase;
-using Dalvitia.Data;
+using PigeonDatabase = PigeonPedigree.Data.PigeonDatabase;
+using ColorDatabase = PigeonPedigree.Data.ColorDatabase;
+using PigeonPedigree.Data;
 using System.Drawing;
 
-namespace Dalvitia.Pages
+namespace a.Pages
 {
     public class AddEntity : Form
     {

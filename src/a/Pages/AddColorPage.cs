@@ -3,10 +3,10 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
-using a.Data;
-using a.Entities;
+using PigeonPedigree.Data;
+using PigeonPedigree.Entities;
 using System.Linq.Expressions;
-using Color = a.Entities.Color;
+using Color = PigeonPedigree.Entities.Color;
 using Char = System.Char;
 using String = System.String;
 
@@ -57,6 +57,11 @@ namespace a.Pages
     private void colorName_SelectedIndexChanged(object p, EventArgs s)
     {
       SelectedColor = colorName.SelectedItem.ToString();
+    }
+
+    private void ce(object p, EventArgs s)
+    {
+      Close();
     }
 
     protected override void Dispose(bool disposing)

@@ -1,5 +1,5 @@
-using a.Data;
-using a.Entities;
+using PigeonPedigree.Data;
+using PigeonPedigree.Entities;
 using PigeonManagement.Data.ColumnNames;
 using System;
 using System.Diagnostics;
@@ -8,6 +8,7 @@ using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using Color = System.Drawing.Color;
 
 
 namespace a.Pages

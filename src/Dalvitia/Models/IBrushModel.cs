@@ -1,0 +1,6 @@
+namespace Dalvitia.Models
+{
+    public interface IBrushModel
+    {
+    }
+}
