@@ -17,6 +17,7 @@ namespace a
     {
       Application.EnableVisualStyles();
       Application.SetCompatibleTextRenderingDefault(false);
+      Constant.DatabaseName = Properties.Settings.Default.DatabaseName;
       Application.Run(new Form1());
     }
   }
@@ -65,6 +66,9 @@ namespace a.Properties
 
     public Settings()
     { }
+
+    [ApplicationScopedSetting, DefaultSettingValue("PigeonPedigree.db")]
+    public string DatabaseName { get { return (string)this["DatabaseName"]; } }
 
     static Settings defaultInstance = ((Settings)(Synchronized(new Settings())));
   }

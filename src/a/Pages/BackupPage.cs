@@ -20,9 +20,7 @@ namespace a.Pages
         #region Methods
         void btnExport_Click(object sender, EventArgs e)
         {
-            string sourcepath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal),@"Pedigree");
-            Directory.CreateDirectory(sourcepath);
-            string path = Path.Combine(sourcepath, Constant.DatabaseName);
+            string path = Constant.DbFile;
             SaveFileDialog saveFileDialog1 = new SaveFileDialog();
             saveFileDialog1.ValidateNames = false;
             saveFileDialog1.CheckFileExists = false;
@@ -43,10 +41,7 @@ namespace a.Pages
             if (fileName.ShowDialog() == DialogResult.OK)
             {
                 string selectedFile = fileName.FileName;
-                string sourcepath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), @"Pedigree");
-                Directory.CreateDirectory(sourcepath);
-                string path = Path.Combine(sourcepath, Constant.DatabaseName);
-                File.Copy(selectedFile, path, true);
+                File.Copy(selectedFile, Constant.DbFile, true);
             }
         }
         #endregion
