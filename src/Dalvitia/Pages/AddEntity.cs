@@ -64,10 +64,10 @@ namespace a.Pages
             var colors = ColorDatabase.GetList().Select(p => p.Name).ToList();
             cb_color.DataSource = colors;
 
-            var _ = new[] { "", "Dişi", "Erkek" };
+            var _ = new[] { "", "Damızlık", "Yarışçı", "Arşiv" };
             comboBox3.DataSource = _;
 
-            var a = new[] { "Erkek", "Dişi", "" };
+            var a = new[] { "Erkek", "Dişi", "Belirsiz" };
             cb_type_blood.DataSource = a;
 
             var years = new List<int>();
@@ -124,13 +124,17 @@ namespace a.Pages
                 {
                     comboBox3.SelectedItem = "";
                 }
-                else if (_oldPigeon.Category == "Dişi")
+                else if (_oldPigeon.Category == "Damızlık")
                 {
-                    comboBox3.SelectedItem = "Dişi";
+                    comboBox3.SelectedItem = "Damızlık";
+                }
+                else if (_oldPigeon.Category == "Yarışçı")
+                {
+                    comboBox3.SelectedItem = "Yarışçı";
                 }
                 else
                 {
-                    comboBox3.SelectedItem = "Erkek";
+                    comboBox3.SelectedItem = "Arşiv";
                 }
 
                 if (_oldPigeon.Genus == "Erkek")
@@ -143,7 +147,7 @@ namespace a.Pages
                 }
                 else
                 {
-                    cb_type_blood.SelectedItem = "";
+                    cb_type_blood.SelectedItem = "Belirsiz";
                 }
 
                 comboBox2.Text = _oldPigeon.Year;

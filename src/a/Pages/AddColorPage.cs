@@ -34,9 +34,9 @@ namespace a.Pages
     public AddColorPage()
     {
       InitializeComponent();
-      tumu = new List<string>();
       var _ = ColorDatabase.GetList().Select(p => p.Name).ToArray();
       colorName.DataSource = _;
+      tumu = _.ToList();
     }
 
     private void btnAdd_Click(object p, EventArgs s)
