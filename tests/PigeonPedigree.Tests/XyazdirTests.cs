@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -93,20 +94,21 @@ namespace PigeonPedigree.Tests
             // The program reads its own ProductName, its assembly name; here Application.ProductName is the tests'.
             var folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "PigeonPedigree");
             Directory.CreateDirectory(folder);
-            var template = Path.Combine(folder, "PigeonPedigree.pdf");
+            var template = Path.Combine(folder, "PigeonPedigree.png");
             if (!File.Exists(template))
                 File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources", "PrintTemplate.png"), template);
 
             // Mono cannot hand a document to the shell's print verb; everything before that runs.
             Assert.Throws<Win32Exception>(() => Click(_page, "btnYazdir"));
 
-            using (var printed = new Bitmap(Path.Combine(folder, "test.pdf")))
+            using (var printed = new Bitmap(Path.Combine(folder, "test.png")))
             {
+                Assert.Equal(ImageFormat.Png, printed.RawFormat);
                 var inked = from x in Enumerable.Range(10, 200) from y in Enumerable.Range(30, 80)
                             where printed.GetPixel(x, y).R < 128 select x;
                 Assert.NotEmpty(inked);
             }
-            File.Delete(Path.Combine(folder, "test.pdf"));
+            File.Delete(Path.Combine(folder, "test.png"));
         }
     }
 }

@@ -166,10 +166,12 @@ namespace a.Pages
 
         private void additionalColor_OnClick(object sender, EventArgs e)
         {
-            var additionListPage = new AddColorPage {Enabled = true, Text = "Renkler"};
-            additionListPage.ShowDialog();
-            var colors = additionListPage.tumu;
-            cb_color.DataSource = colors;
+            using (var additionListPage = new AddColorPage {Enabled = true, Text = "Renkler"})
+            {
+                additionListPage.ShowDialog();
+                var colors = additionListPage.tumu;
+                cb_color.DataSource = colors;
+            }
         }
 
         private void addbutton_OnClick(object sender, EventArgs e)

@@ -21,27 +21,31 @@ namespace a.Pages
         void btnExport_Click(object sender, EventArgs e)
         {
             string path = Constant.DbFile;
-            SaveFileDialog saveFileDialog1 = new SaveFileDialog();
-            saveFileDialog1.ValidateNames = false;
-            saveFileDialog1.CheckFileExists = false;
-            saveFileDialog1.CheckPathExists = true;
-            saveFileDialog1.FileName = Constant.DatabaseName;
-            if (saveFileDialog1.ShowDialog() == DialogResult.OK)
+            using (SaveFileDialog saveFileDialog1 = new SaveFileDialog())
             {
-                string exportFile = saveFileDialog1.FileName;
-                File.Copy(path, exportFile, true);
+                saveFileDialog1.ValidateNames = false;
+                saveFileDialog1.CheckFileExists = false;
+                saveFileDialog1.CheckPathExists = true;
+                saveFileDialog1.FileName = Constant.DatabaseName;
+                if (saveFileDialog1.ShowDialog() == DialogResult.OK)
+                {
+                    string exportFile = saveFileDialog1.FileName;
+                    File.Copy(path, exportFile, true);
+                }
             }
         }
 
         void btnImport_Click(object sender, EventArgs e)
         {
-            OpenFileDialog fileName = new OpenFileDialog();
-            fileName.DefaultExt = @"";
-            fileName.Filter = @"";
-            if (fileName.ShowDialog() == DialogResult.OK)
+            using (OpenFileDialog fileName = new OpenFileDialog())
             {
-                string selectedFile = fileName.FileName;
-                File.Copy(selectedFile, Constant.DbFile, true);
+                fileName.DefaultExt = @"";
+                fileName.Filter = @"";
+                if (fileName.ShowDialog() == DialogResult.OK)
+                {
+                    string selectedFile = fileName.FileName;
+                    File.Copy(selectedFile, Constant.DbFile, true);
+                }
             }
         }
         #endregion

@@ -4,6 +4,7 @@ using PigeonManagement.Data.ColumnNames;
 using System;
 using System.Diagnostics;
 using System.Drawing;
+using System.Drawing.Imaging;
 using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
@@ -125,35 +126,36 @@ namespace a.Pages
         {
             var icerikStr = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), Application.ProductName.Trim());
             Directory.CreateDirectory(icerikStr);
-            var strFile = Path.Combine(icerikStr, Application.ProductName.Trim() + ".pdf");
-            var pdfFile = Path.Combine(icerikStr, "test.pdf");
-            var image = Image.FromFile(strFile);
+            var strFile = Path.Combine(icerikStr, Application.ProductName.Trim() + ".png");
+            var pdfFile = Path.Combine(icerikStr, "test.png");
+            using (var image = Image.FromFile(strFile))
             using (var graphics = Graphics.FromImage(image))
+            using (var font = new Font("Calibri", 11))
+            using (var brush = new SolidBrush(Color.Black))
             {
                 var p = 20;
-                var font = new Font("Calibri", 11);
-                graphics.DrawString(Columns.BandNumberValue, font, new SolidBrush(Color.Black), 10, 10);
-                graphics.DrawString(Columns.Color, font, new SolidBrush(Color.Black), 190, 10);
-                graphics.DrawString(Columns.Sex, font, new SolidBrush(Color.Black), 370, 10);
-                graphics.DrawString(Columns.BirthYear, font, new SolidBrush(Color.Black), 550, 10);
-                graphics.DrawString(Columns.FatherDisplay, font, new SolidBrush(Color.Black), 730, 10);
-                graphics.DrawString(Columns.MotherDisplay, font, new SolidBrush(Color.Black), 910, 10);
+                graphics.DrawString(Columns.BandNumberValue, font, brush, 10, 10);
+                graphics.DrawString(Columns.Color, font, brush, 190, 10);
+                graphics.DrawString(Columns.Sex, font, brush, 370, 10);
+                graphics.DrawString(Columns.BirthYear, font, brush, 550, 10);
+                graphics.DrawString(Columns.FatherDisplay, font, brush, 730, 10);
+                graphics.DrawString(Columns.MotherDisplay, font, brush, 910, 10);
                 var count = lvPigeon.Items.Count > 81 ? 81 : lvPigeon.Items.Count;
                 for (var i = 0; i < count; i++)
                 {
                     var band = lvPigeon.Items[i].SubItems[1].Text; var color = lvPigeon.Items[i].SubItems[2].Text; var sex = lvPigeon.Items[i].SubItems[3].Text;
                     var year = lvPigeon.Items[i].SubItems[4].Text; var father = lvPigeon.Items[i].SubItems[5].Text; var mother = lvPigeon.Items[i].SubItems[6].Text;
                     band = band.Length > 15 ? band.Substring(0, 15) : band; color = color.Length > 15 ? color.Substring(0, 15) : color; sex = sex.Length > 15 ? sex.Substring(0, 15) : sex; year = year.Length > 15 ? year.Substring(0, 15) : year; father = father.Length > 15 ? father.Substring(0, 15) : father; mother = mother.Length > 15 ? mother.Substring(0, 15) : mother;
-                    graphics.DrawString(band, font, new SolidBrush(Color.Black), 10, 10 + p);
-                    graphics.DrawString(color, font, new SolidBrush(Color.Black), 190, 10 + p);
-                    graphics.DrawString(sex, font, new SolidBrush(Color.Black), 370, 10 + p);
-                    graphics.DrawString(year, font, new SolidBrush(Color.Black), 550, 10 + p);
-                    graphics.DrawString(father, font, new SolidBrush(Color.Black), 730, 10 + p);
-                    graphics.DrawString(mother, font, new SolidBrush(Color.Black), 910, 10 + p);
+                    graphics.DrawString(band, font, brush, 10, 10 + p);
+                    graphics.DrawString(color, font, brush, 190, 10 + p);
+                    graphics.DrawString(sex, font, brush, 370, 10 + p);
+                    graphics.DrawString(year, font, brush, 550, 10 + p);
+                    graphics.DrawString(father, font, brush, 730, 10 + p);
+                    graphics.DrawString(mother, font, brush, 910, 10 + p);
                     p += 20;
                 }
 
-                image.Save(pdfFile);
+                image.Save(pdfFile, ImageFormat.Png);
                 new Process()
                 {
                     StartInfo = new ProcessStartInfo
@@ -170,11 +172,13 @@ namespace a.Pages
         {
             var icerikStr = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), Application.ProductName.Trim());
             Directory.CreateDirectory(icerikStr);
-            var strFile = Path.Combine(icerikStr, Application.ProductName.Trim() + ".pdf");
+            var strFile = Path.Combine(icerikStr, Application.ProductName.Trim() + ".png");
 
-            var image = Image.FromFile(strFile);
-            Point loc = new Point(0, 0);
-            e.Graphics.DrawImage(image, loc);
+            using (var image = Image.FromFile(strFile))
+            {
+                Point loc = new Point(0, 0);
+                e.Graphics.DrawImage(image, loc);
+            }
         }
 
         private void rbKategoriA_CheckedChanged(object sender, EventArgs e)
