@@ -24,7 +24,7 @@ namespace a
 
         void btnList_Click(object sender, EventArgs e)
         {
-            new Xyazdir().Show();
+            new PigeonListPage().Show();
         }
 
         void btnBackup_Click(object sender, EventArgs e)

@@ -20,7 +20,7 @@ namespace PigeonPedigree.Tests
 
             var open = Application.OpenForms.Cast<Form>().Where(f => f.Visible).Select(f => f.GetType()).ToList();
             Assert.Contains(typeof(AddEntity), open);
-            Assert.Contains(typeof(Xyazdir), open);
+            Assert.Contains(typeof(PigeonListPage), open);
             Assert.Contains(typeof(BackupPage), open);
             Assert.Contains(typeof(InfoPage), open);
         }

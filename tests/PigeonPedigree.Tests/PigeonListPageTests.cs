@@ -12,17 +12,17 @@ using Xunit;
 
 namespace PigeonPedigree.Tests
 {
-    public class XyazdirTests : PageTest
+    public class PigeonListPageTests : PageTest
     {
-        readonly Xyazdir _page;
+        readonly PigeonListPage _page;
 
-        public XyazdirTests()
+        public PigeonListPageTests()
         {
             Pigeons.Add(new Pigeon { BrandNumber = "TR-1", Genus = "Erkek", Category = "Damızlık", Year = "2020", Color = "Mavi" });
             Pigeons.Add(new Pigeon { BrandNumber = "TR-2", Genus = "Dişi", Category = "Yarışçı", Year = "2021", Father = "TR-1" });
             Pigeons.Add(new Pigeon { BrandNumber = "TR-3", Genus = "Belirsiz", Category = "Arşiv", Year = "2022", Mother = "TR-2" });
             Pigeons.Add(new Pigeon { BrandNumber = "TR-4", Genus = "Dişi", Category = "Damızlık", Year = "2023" });
-            _page = new Xyazdir();
+            _page = new PigeonListPage();
             _page.Show();
         }
 

@@ -14,7 +14,7 @@ using Color = System.Drawing.Color;
 
 namespace a.Pages
 {
-    public partial class Xyazdir : Form
+    public partial class PigeonListPage : Form
     {
         public static PigeonDatabase PigeonDatabase => _pigeonDatabase ?? (_pigeonDatabase = new PigeonDatabase(Constant.DbFile));
 
@@ -27,7 +27,7 @@ namespace a.Pages
             set { _filterMode = value; }
         }
 
-        public Xyazdir()
+        public PigeonListPage()
         {
             InitializeComponent();
             cbYearFirst.DropDownStyle = ComboBoxStyle.DropDownList;
@@ -107,8 +107,8 @@ namespace a.Pages
             {
                 Enabled = true, Text = Constant.FormPigeonEdit
             };
-            DialogResult frm1 = frm.ShowDialog();
-            if (frm1 == DialogResult.Cancel)
+            DialogResult result = frm.ShowDialog();
+            if (result == DialogResult.Cancel)
                 Listele();
         }
 
@@ -124,11 +124,11 @@ namespace a.Pages
 
         private void btnYazdir_Click(object sender, EventArgs e)
         {
-            var icerikStr = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), Application.ProductName.Trim());
-            Directory.CreateDirectory(icerikStr);
-            var strFile = Path.Combine(icerikStr, Application.ProductName.Trim() + ".png");
-            var pdfFile = Path.Combine(icerikStr, "test.png");
-            using (var image = Image.FromFile(strFile))
+            var folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), Application.ProductName.Trim());
+            Directory.CreateDirectory(folder);
+            var templateFile = Path.Combine(folder, Application.ProductName.Trim() + ".png");
+            var pageFile = Path.Combine(folder, "test.png");
+            using (var image = Image.FromFile(templateFile))
             using (var graphics = Graphics.FromImage(image))
             using (var font = new Font("Calibri", 11))
             using (var brush = new SolidBrush(Color.Black))
@@ -155,29 +155,28 @@ namespace a.Pages
                     p += 20;
                 }
 
-                image.Save(pdfFile, ImageFormat.Png);
+                image.Save(pageFile, ImageFormat.Png);
                 new Process()
                 {
                     StartInfo = new ProcessStartInfo
                     {
                         CreateNoWindow = true,
                         Verb = Constant.Print,
-                        FileName = pdfFile
+                        FileName = pageFile
                     }
                 }.Start();
             }
         }
 
-        void doch(object sender, PrintPageEventArgs e)
+        void printDocument_PrintPage(object sender, PrintPageEventArgs e)
         {
-            var icerikStr = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), Application.ProductName.Trim());
-            Directory.CreateDirectory(icerikStr);
-            var strFile = Path.Combine(icerikStr, Application.ProductName.Trim() + ".png");
+            var folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), Application.ProductName.Trim());
+            Directory.CreateDirectory(folder);
+            var templateFile = Path.Combine(folder, Application.ProductName.Trim() + ".png");
 
-            using (var image = Image.FromFile(strFile))
+            using (var image = Image.FromFile(templateFile))
             {
-                Point loc = new Point(0, 0);
-                e.Graphics.DrawImage(image, loc);
+                e.Graphics.DrawImage(image, Point.Empty);
             }
         }
 

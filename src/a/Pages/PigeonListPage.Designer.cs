@@ -2,7 +2,7 @@ using PigeonManagement.Data.ColumnNames;
 
 namespace a.Pages
 {
-    partial class Xyazdir
+    partial class PigeonListPage
     {
         private System.ComponentModel.IContainer components = null;
 
@@ -17,7 +17,7 @@ namespace a.Pages
 
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Xyazdir));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PigeonListPage));
             this.lvPigeon = new System.Windows.Forms.ListView();
             this.chId = new System.Windows.Forms.ColumnHeader();
             this.chBandNumber = new System.Windows.Forms.ColumnHeader();
@@ -270,7 +270,7 @@ namespace a.Pages
             this.cbYearLast.Size = new System.Drawing.Size(98, 24);
             this.cbYearLast.TabIndex = 14;
             // 
-            // Xyazdir
+            // PigeonListPage
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(8F, 16F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
@@ -290,7 +290,7 @@ namespace a.Pages
             this.Controls.Add(this.gbKategori);
             this.Controls.Add(this.lvPigeon);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
-            this.Name = "Xyazdir";
+            this.Name = "PigeonListPage";
             this.Text = "Yazdır";
             this.gbKategori.ResumeLayout(false);
             this.gbKategori.PerformLayout();
