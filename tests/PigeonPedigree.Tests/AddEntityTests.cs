@@ -21,8 +21,8 @@ namespace PigeonPedigree.Tests
         static void Save(AddEntity page, string band, string category = "Damızlık", string sex = "Erkek")
         {
             Get<TextBox>(page, "txt_marka").Text = band;
-            Get<ComboBox>(page, "comboBox3").SelectedItem = category;
-            Get<ComboBox>(page, "cb_type_blood").SelectedItem = sex;
+            Get<ComboBox>(page, "cb_category").SelectedItem = category;
+            Get<ComboBox>(page, "cb_sex").SelectedItem = sex;
             Click(page, "addbutton");
         }
 
@@ -42,8 +42,8 @@ namespace PigeonPedigree.Tests
             var edit = Open(stored.PigeonId);
             Assert.Equal("TR-1", Get<TextBox>(edit, "txt_marka").Text);
             Assert.Equal("Ali", Get<TextBox>(edit, "txt_owner").Text);
-            Assert.Equal("Yarışçı", Get<ComboBox>(edit, "comboBox3").SelectedItem);
-            Assert.Equal("Belirsiz", Get<ComboBox>(edit, "cb_type_blood").SelectedItem);
+            Assert.Equal("Yarışçı", Get<ComboBox>(edit, "cb_category").SelectedItem);
+            Assert.Equal("Belirsiz", Get<ComboBox>(edit, "cb_sex").SelectedItem);
         }
 
         [Fact]

@@ -1,13 +1,10 @@
 using PigeonPedigree.Entities;
-using SQLite;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using PigeonDatabase = PigeonPedigree.Data.PigeonDatabase;
-using ColorDatabase = PigeonPedigree.Data.ColorDatabase;
 using PigeonPedigree.Data;
 using System.Drawing;
 
@@ -17,7 +14,7 @@ namespace a.Pages
     {
         private static ColorDatabase _colorDatabase;
         private static PigeonDatabase _pigeonDatabase;
-        private string _oldPicturePath;
+        private string _photoFileName;
         public static ColorDatabase ColorDatabase => _colorDatabase ?? (_colorDatabase = new ColorDatabase(Constant.DbFile));
         public static PigeonDatabase PigeonDatabase => _pigeonDatabase ?? (_pigeonDatabase = new PigeonDatabase(Constant.DbFile));
 
@@ -38,7 +35,7 @@ namespace a.Pages
         private ComboBox cb_color;
         private Button btn_additionalColor;
         private Button addbutton;
-        private ComboBox comboBox2;
+        private ComboBox cb_year;
         private ComboBox cb_father;
         private ComboBox cb_mother;
         private TextBox txt_note;
@@ -46,62 +43,60 @@ namespace a.Pages
         private Button btn_removeImage;
         private Button btn_LoadImage;
         private Label label10;
-        private ComboBox comboBox3;
-        private ComboBox cb_type_blood;
+        private ComboBox cb_category;
+        private ComboBox cb_sex;
 
         public AddEntity(int id)
         {
             InitializeComponent();
 
-            comboBox2.DropDownStyle = ComboBoxStyle.DropDownList;
+            cb_year.DropDownStyle = ComboBoxStyle.DropDownList;
 
             cb_color.DropDownStyle = ComboBoxStyle.DropDownList;
             cb_father.DropDownStyle = ComboBoxStyle.DropDownList;
             cb_mother.DropDownStyle = ComboBoxStyle.DropDownList;
-            comboBox3.DropDownStyle = ComboBoxStyle.DropDownList;
-            cb_type_blood.DropDownStyle = ComboBoxStyle.DropDownList;
+            cb_category.DropDownStyle = ComboBoxStyle.DropDownList;
+            cb_sex.DropDownStyle = ComboBoxStyle.DropDownList;
 
             var colors = ColorDatabase.GetList().Select(p => p.Name).ToList();
             cb_color.DataSource = colors;
 
-            var _ = new[] { "", "Damızlık", "Yarışçı", "Arşiv" };
-            comboBox3.DataSource = _;
+            cb_category.DataSource = new[] { "", "Damızlık", "Yarışçı", "Arşiv" };
 
-            var a = new[] { "Erkek", "Dişi", "Belirsiz" };
-            cb_type_blood.DataSource = a;
+            cb_sex.DataSource = new[] { "Erkek", "Dişi", "Belirsiz" };
 
             var years = new List<int>();
             var now = DateTime.Now;
             for (int i = now.Year; i > now.Year - 50; i--)
                 years.Add(i);
 
-            comboBox2.DataSource = years;
+            cb_year.DataSource = years;
 
 
 
             // Pigeon list
-            var pigeonsList1 = PigeonDatabase.GetList(q => q.Genus == "Dişi").Select(p => p.BrandNumber).ToList();
-            pigeonsList1.Insert(0, "");
-            var pigeonsList2 = PigeonDatabase.GetList(q => q.Genus == "Erkek").Select(p => p.BrandNumber).ToList();
-            pigeonsList2.Insert(0, "");
+            var mothers = PigeonDatabase.GetList(q => q.Genus == "Dişi").Select(p => p.BrandNumber).ToList();
+            mothers.Insert(0, "");
+            var fathers = PigeonDatabase.GetList(q => q.Genus == "Erkek").Select(p => p.BrandNumber).ToList();
+            fathers.Insert(0, "");
 
             if (id != 0)
             {
                 _oldPigeon = _pigeonDatabase.Get(q => q.PigeonId == id);
-                _oldPicturePath = _oldPigeon.Photo;
+                _photoFileName = _oldPigeon.Photo;
 
-                pigeonsList1 = pigeonsList1.Where(p => p != _oldPigeon.BrandNumber).ToList();
-                pigeonsList2 = pigeonsList2.Where(p => p != _oldPigeon.BrandNumber).ToList();
-                cb_mother.DataSource = pigeonsList1;
-                cb_father.DataSource = pigeonsList2;
+                mothers = mothers.Where(p => p != _oldPigeon.BrandNumber).ToList();
+                fathers = fathers.Where(p => p != _oldPigeon.BrandNumber).ToList();
+                cb_mother.DataSource = mothers;
+                cb_father.DataSource = fathers;
 
-                if (!string.IsNullOrWhiteSpace(_oldPicturePath))
+                if (!string.IsNullOrWhiteSpace(_photoFileName))
                 {
                     var appFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "Dalvitia");
                     Directory.CreateDirectory(appFolder);
                     var imageFolder = Path.Combine(appFolder, "Images");
                     Directory.CreateDirectory(imageFolder);
-                    var savePath = Path.Combine(imageFolder, _oldPicturePath);
+                    var savePath = Path.Combine(imageFolder, _photoFileName);
                     if (File.Exists(savePath))
                     {
                         pictureBox1.SizeMode = PictureBoxSizeMode.StretchImage;
@@ -110,7 +105,7 @@ namespace a.Pages
                     else
                     {
                         _oldPigeon.Photo = "";
-                        _oldPicturePath = "";
+                        _photoFileName = "";
                         PigeonDatabase.Add(_oldPigeon);
                     }
                 }
@@ -122,43 +117,43 @@ namespace a.Pages
 
                 if(_oldPigeon.Category == "")
                 {
-                    comboBox3.SelectedItem = "";
+                    cb_category.SelectedItem = "";
                 }
                 else if (_oldPigeon.Category == "Damızlık")
                 {
-                    comboBox3.SelectedItem = "Damızlık";
+                    cb_category.SelectedItem = "Damızlık";
                 }
                 else if (_oldPigeon.Category == "Yarışçı")
                 {
-                    comboBox3.SelectedItem = "Yarışçı";
+                    cb_category.SelectedItem = "Yarışçı";
                 }
                 else
                 {
-                    comboBox3.SelectedItem = "Arşiv";
+                    cb_category.SelectedItem = "Arşiv";
                 }
 
                 if (_oldPigeon.Genus == "Erkek")
                 {
-                    cb_type_blood.SelectedItem = "Erkek";
+                    cb_sex.SelectedItem = "Erkek";
                 }
                 else if (_oldPigeon.Genus == "Dişi")
                 {
-                    cb_type_blood.SelectedItem = "Dişi";
+                    cb_sex.SelectedItem = "Dişi";
                 }
                 else
                 {
-                    cb_type_blood.SelectedItem = "Belirsiz";
+                    cb_sex.SelectedItem = "Belirsiz";
                 }
 
-                comboBox2.Text = _oldPigeon.Year;
+                cb_year.Text = _oldPigeon.Year;
                 cb_father.Text = _oldPigeon.Father;
                 cb_mother.Text = _oldPigeon.Mother;
                 txt_note.Text = _oldPigeon.Note;
             }
             else
             {
-                cb_mother.DataSource = pigeonsList1;
-                cb_father.DataSource = pigeonsList2;
+                cb_mother.DataSource = mothers;
+                cb_father.DataSource = fathers;
             }
         }
 
@@ -166,11 +161,10 @@ namespace a.Pages
 
         private void additionalColor_OnClick(object sender, EventArgs e)
         {
-            using (var additionListPage = new AddColorPage {Enabled = true, Text = "Renkler"})
+            using (var colorPage = new AddColorPage {Enabled = true, Text = "Renkler"})
             {
-                additionListPage.ShowDialog();
-                var colors = additionListPage.tumu;
-                cb_color.DataSource = colors;
+                colorPage.ShowDialog();
+                cb_color.DataSource = colorPage.tumu;
             }
         }
 
@@ -182,11 +176,11 @@ namespace a.Pages
             var note = txt_note.Text;
             var mother = cb_mother.SelectedItem?.ToString();
             var father = cb_father.SelectedItem?.ToString();
-            var year = comboBox2.SelectedItem?.ToString();
-            var category = comboBox3.SelectedItem.ToString();
-            var kanGrubu = cb_type_blood.SelectedItem.ToString();
+            var year = cb_year.SelectedItem?.ToString();
+            var category = cb_category.SelectedItem.ToString();
+            var sex = cb_sex.SelectedItem.ToString();
 
-            if (string.IsNullOrWhiteSpace(category) || string.IsNullOrWhiteSpace(kanGrubu) || string.IsNullOrWhiteSpace(brandNumber))
+            if (string.IsNullOrWhiteSpace(category) || string.IsNullOrWhiteSpace(sex) || string.IsNullOrWhiteSpace(brandNumber))
             {
                 var errorPage = new PopupPage("Lütfen Gerekli Alanları Boş Bırakmayın.");
                 errorPage.Show(this);
@@ -224,12 +218,12 @@ namespace a.Pages
                 _oldPigeon.Category = category;
                 _oldPigeon.Color = color;
                 _oldPigeon.Father = father;
-                _oldPigeon.Genus = kanGrubu;
+                _oldPigeon.Genus = sex;
                 _oldPigeon.Mother = mother;
                 _oldPigeon.Note = note;
                 _oldPigeon.Owner = owner;
                 _oldPigeon.Year = year;
-                _oldPigeon.Photo = _oldPicturePath;
+                _oldPigeon.Photo = _photoFileName;
                 PigeonDatabase.Add(_oldPigeon);
             }
             else // New pigeon
@@ -247,12 +241,12 @@ namespace a.Pages
                     Category = category,
                     Color = color,
                     Father = father,
-                    Genus = kanGrubu,
+                    Genus = sex,
                     Mother = mother,
                     Note = note,
                     Owner = owner,
                     Year = year,
-                    Photo = _oldPicturePath
+                    Photo = _photoFileName
                 };
 
                 PigeonDatabase.Add(pigeon);
@@ -261,7 +255,7 @@ namespace a.Pages
             var successPage = new PopupPage("Kayıt Başarılı");
             successPage.Show(this);
 
-            _oldPicturePath = "";
+            _photoFileName = "";
             pictureBox1.Image = null;
 
             txt_marka.Text = "";
@@ -270,17 +264,17 @@ namespace a.Pages
             txt_note.Text = "";
             cb_mother.SelectedItem = null;
             cb_father.SelectedItem = null;
-            comboBox2.SelectedItem = null;
+            cb_year.SelectedItem = null;
             cb_mother.DataSource = null;
             cb_father.DataSource = null;
 
-            var pigeonsList1 = PigeonDatabase.GetList(q => q.Genus == "Dişi").Select(p => p.BrandNumber).ToList();
-            pigeonsList1.Insert(0, "");
-            var pigeonsList2 = PigeonDatabase.GetList(q => q.Genus == "Erkek").Select(p => p.BrandNumber).ToList();
-            pigeonsList2.Insert(0, "");
+            var mothers = PigeonDatabase.GetList(q => q.Genus == "Dişi").Select(p => p.BrandNumber).ToList();
+            mothers.Insert(0, "");
+            var fathers = PigeonDatabase.GetList(q => q.Genus == "Erkek").Select(p => p.BrandNumber).ToList();
+            fathers.Insert(0, "");
 
-            cb_mother.DataSource = pigeonsList1;
-            cb_father.DataSource = pigeonsList2;
+            cb_mother.DataSource = mothers;
+            cb_father.DataSource = fathers;
 
             _oldPigeon = null;
         }
@@ -306,7 +300,7 @@ namespace a.Pages
                 var savePath = Path.Combine(imageFolder, randomName + extension);
                 File.Copy(path, savePath, true);
 
-                _oldPicturePath = randomName + extension;
+                _photoFileName = randomName + extension;
 
                 pictureBox1.SizeMode = PictureBoxSizeMode.StretchImage;
                 pictureBox1.Load(savePath);
@@ -315,7 +309,7 @@ namespace a.Pages
 
         private void btn_removeImage_OnClick(object sender, EventArgs e)
         {
-            _oldPicturePath = "";
+            _photoFileName = "";
             pictureBox1.Image = null;
         }
 
@@ -329,7 +323,7 @@ namespace a.Pages
 
         }
 
-        private void comboBox2_SelectedIndexChanged(object sender, EventArgs e)
+        private void cb_year_SelectedIndexChanged(object sender, EventArgs e)
         {
 
         }
@@ -360,7 +354,7 @@ namespace a.Pages
             cb_color = new ComboBox();
             btn_additionalColor = new Button();
             addbutton = new Button();
-            comboBox2 = new ComboBox();
+            cb_year = new ComboBox();
             cb_father = new ComboBox();
             cb_mother = new ComboBox();
             txt_note = new TextBox();
@@ -368,8 +362,8 @@ namespace a.Pages
             btn_removeImage = new Button();
             btn_LoadImage = new Button();
             label10 = new Label();
-            comboBox3 = new ComboBox();
-            cb_type_blood = new ComboBox();
+            cb_category = new ComboBox();
+            cb_sex = new ComboBox();
             ((ISupportInitialize)pictureBox1).BeginInit();
             SuspendLayout();
             // 
@@ -498,14 +492,14 @@ namespace a.Pages
             addbutton.UseVisualStyleBackColor = true;
             addbutton.Click += new EventHandler(addbutton_OnClick);
             // 
-            // comboBox2
+            // cb_year
             // 
-            comboBox2.FormattingEnabled = true;
-            comboBox2.Location = new System.Drawing.Point(578, 147);
-            comboBox2.Name = "comboBox2";
-            comboBox2.Size = new System.Drawing.Size(196, 24);
-            comboBox2.TabIndex = 22;
-            comboBox2.SelectedIndexChanged += new EventHandler(comboBox2_SelectedIndexChanged);
+            cb_year.FormattingEnabled = true;
+            cb_year.Location = new System.Drawing.Point(578, 147);
+            cb_year.Name = "cb_year";
+            cb_year.Size = new System.Drawing.Size(196, 24);
+            cb_year.TabIndex = 22;
+            cb_year.SelectedIndexChanged += new EventHandler(cb_year_SelectedIndexChanged);
             // 
             // cb_father
             // 
@@ -568,29 +562,29 @@ namespace a.Pages
             label10.TabIndex = 29;
             label10.Text = "";
             // 
-            // comboBox3
+            // cb_category
             // 
-            comboBox3.FormattingEnabled = true;
-            comboBox3.Location = new System.Drawing.Point(183, 87);
-            comboBox3.Name = "comboBox3";
-            comboBox3.Size = new System.Drawing.Size(196, 24);
-            comboBox3.TabIndex = 30;
+            cb_category.FormattingEnabled = true;
+            cb_category.Location = new System.Drawing.Point(183, 87);
+            cb_category.Name = "cb_category";
+            cb_category.Size = new System.Drawing.Size(196, 24);
+            cb_category.TabIndex = 30;
             // 
-            // cb_type_blood
+            // cb_sex
             // 
-            cb_type_blood.FormattingEnabled = true;
-            cb_type_blood.Location = new System.Drawing.Point(183, 149);
-            cb_type_blood.Name = "cb_type_blood";
-            cb_type_blood.Size = new System.Drawing.Size(196, 24);
-            cb_type_blood.TabIndex = 31;
+            cb_sex.FormattingEnabled = true;
+            cb_sex.Location = new System.Drawing.Point(183, 149);
+            cb_sex.Name = "cb_sex";
+            cb_sex.Size = new System.Drawing.Size(196, 24);
+            cb_sex.TabIndex = 31;
             // 
             // AddEntity
             // 
             AutoScaleDimensions = new System.Drawing.SizeF(8F, 16F);
             AutoScaleMode = AutoScaleMode.Font;
             ClientSize = new System.Drawing.Size(900, 656);
-            Controls.Add(cb_type_blood);
-            Controls.Add(comboBox3);
+            Controls.Add(cb_sex);
+            Controls.Add(cb_category);
             Controls.Add(label10);
             Controls.Add(btn_LoadImage);
             Controls.Add(btn_removeImage);
@@ -598,7 +592,7 @@ namespace a.Pages
             Controls.Add(txt_note);
             Controls.Add(cb_mother);
             Controls.Add(cb_father);
-            Controls.Add(comboBox2);
+            Controls.Add(cb_year);
             Controls.Add(addbutton);
             Controls.Add(btn_additionalColor);
             Controls.Add(cb_color);
