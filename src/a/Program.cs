@@ -2,11 +2,7 @@ using System;
 using System.CodeDom.Compiler;
 using System.Configuration;
 using System.Diagnostics;
-using System.Linq.Expressions;
-using System.Reflection;
 using System.Windows.Forms;
-using Char = System.Char;
-using String = System.String;
 
 namespace a
 {

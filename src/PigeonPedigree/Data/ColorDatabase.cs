@@ -57,10 +57,9 @@ namespace PigeonPedigree.Data {
         public void Add(Entities.Color entity) {
             lock (locker) {
                 using (var conn = new SQLiteConnection(_path)) {
-                    var pq = conn.Table<Entities.Color>();
                     // Inserts when no row has this ColorId, otherwise overwrites the stored row
                     // with this one.
-                    if ((pq).FirstOrDefault(q => q.ColorId == entity.ColorId) == null) {
+                    if (conn.Table<Entities.Color>().FirstOrDefault(q => q.ColorId == entity.ColorId) == null) {
                         conn.Insert(entity);	
                     }
                     else {

@@ -57,10 +57,9 @@ namespace PigeonPedigree.Data {
         public void Add(Entities.Pigeon entity) {
             lock (locker) {
                 using (var conn = new SQLiteConnection(_path)) {
-                    var pq = conn.Table<Entities.Pigeon>();
                     // Inserts when the PigeonId is not stored yet, otherwise replaces the stored
                     // row.
-                    if ((pq).FirstOrDefault(q => q.PigeonId == entity.PigeonId) == null) {
+                    if (conn.Table<Entities.Pigeon>().FirstOrDefault(q => q.PigeonId == entity.PigeonId) == null) {
                         conn.Insert(entity);	
                     }
                     else {

@@ -56,9 +56,8 @@ namespace PigeonPedigree.Data {
         public void Add(Entities.User entity) {
             lock (locker) {
                 using (var conn = new SQLiteConnection(_path)) {
-                    var pq = conn.Table<Entities.User>();
                     // Inserts when the UserId is new, otherwise updates the stored row.
-                    if ((pq).FirstOrDefault(q => q.UserId == entity.UserId) == null) {
+                    if (conn.Table<Entities.User>().FirstOrDefault(q => q.UserId == entity.UserId) == null) {
                         conn.Insert(entity);	
                     }
                     else {

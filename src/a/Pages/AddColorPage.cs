@@ -5,10 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using PigeonPedigree.Data;
 using PigeonPedigree.Entities;
-using System.Linq.Expressions;
 using Color = PigeonPedigree.Entities.Color;
-using Char = System.Char;
-using String = System.String;
 
 namespace a.Pages
 {
@@ -23,9 +20,9 @@ namespace a.Pages
 
     public static ColorDatabase ColorDatabase
     {
-      get { return _ccd ?? (_ccd = new ColorDatabase(Constant.DbFile)); }
+      get { return _colorDatabase ?? (_colorDatabase = new ColorDatabase(Constant.DbFile)); }
     }
-    private static ColorDatabase _ccd;
+    private static ColorDatabase _colorDatabase;
 
     private string SelectedColor { get; set; }
 
@@ -34,32 +31,30 @@ namespace a.Pages
     public AddColorPage()
     {
       InitializeComponent();
-      var _ = ColorDatabase.GetList().Select(p => p.Name).ToArray();
-      colorName.DataSource = _;
-      tumu = _.ToList();
+      var colors = ColorDatabase.GetList().Select(p => p.Name).ToArray();
+      colorName.DataSource = colors;
+      tumu = colors.ToList();
     }
 
-    private void btnAdd_Click(object p, EventArgs s)
+    private void btnAdd_Click(object sender, EventArgs e)
     {
       if (!String.IsNullOrWhiteSpace(txtColor.Text))
       {
-        var _ = ColorDatabase;
-        if (_.Get(q => q.Name == txtColor.Text) == null)
+        if (ColorDatabase.Get(q => q.Name == txtColor.Text) == null)
         {
-          var _i = new Color { Name = txtColor.Text };
-          ColorDatabase.Add(_i);
-          tumu = ColorDatabase.GetList().Select(id => id.Name).ToList();
+          ColorDatabase.Add(new Color { Name = txtColor.Text });
+          tumu = ColorDatabase.GetList().Select(p => p.Name).ToList();
           colorName.DataSource = tumu;
         }
       }
     }
 
-    private void colorName_SelectedIndexChanged(object p, EventArgs s)
+    private void colorName_SelectedIndexChanged(object sender, EventArgs e)
     {
       SelectedColor = colorName.SelectedItem.ToString();
     }
 
-    private void ce(object p, EventArgs s)
+    private void btnSelect_Click(object sender, EventArgs e)
     {
       Close();
     }
@@ -112,7 +107,7 @@ namespace a.Pages
       btnSelect.TabIndex = 4;
       btnSelect.Text = Decode("Pūɭ");
       btnSelect.UseVisualStyleBackColor = true;
-      btnSelect.Click += new EventHandler(ce);
+      btnSelect.Click += new EventHandler(btnSelect_Click);
       AutoScaleDimensions = new System.Drawing.SizeF(8f, 16f);
       AutoScaleMode = AutoScaleMode.Font;
       ClientSize = new System.Drawing.Size(568, 448);

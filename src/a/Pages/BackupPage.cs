@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
-using a;
 
 namespace a.Pages
 {
@@ -37,13 +36,13 @@ namespace a.Pages
 
         void btnImport_Click(object sender, EventArgs e)
         {
-            using (OpenFileDialog fileName = new OpenFileDialog())
+            using (OpenFileDialog openFileDialog = new OpenFileDialog())
             {
-                fileName.DefaultExt = @"";
-                fileName.Filter = @"";
-                if (fileName.ShowDialog() == DialogResult.OK)
+                openFileDialog.DefaultExt = @"";
+                openFileDialog.Filter = @"";
+                if (openFileDialog.ShowDialog() == DialogResult.OK)
                 {
-                    string selectedFile = fileName.FileName;
+                    string selectedFile = openFileDialog.FileName;
                     File.Copy(selectedFile, Constant.DbFile, true);
                 }
             }
