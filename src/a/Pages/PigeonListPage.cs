@@ -107,8 +107,7 @@ namespace a.Pages
             {
                 Enabled = true, Text = Constant.FormPigeonEdit
             };
-            DialogResult result = frm.ShowDialog();
-            if (result == DialogResult.Cancel)
+            if (frm.ShowDialog() == DialogResult.Cancel)
                 Listele();
         }
 
